@@ -61,8 +61,8 @@ namespace DebugWrapper
 		
 		public static void Log(object message)
 		{
-			// A null message throws here, because ToString() is called before anything is logged.
-			Log(message.ToString());
+			// A null message is logged as Null, as Unity's console shows it.
+			Log(message?.ToString() ?? "Null");
 		}
 		
 		public static void Break()
